@@ -1,0 +1,17 @@
+using Foundation;
+using AppKit;
+
+namespace TouchEvents
+{
+	[Register("AppDelegate")]
+	public class AppDelegate : NSApplicationDelegate
+	{
+		public override void DidFinishLaunching (NSNotification notification)
+		{
+		}
+
+		public override void WillTerminate (NSNotification notification)
+		{
+		}
+	}
+}

@@ -1,0 +1,34 @@
+using System;
+using Foundation;
+using AppKit;
+using System.Diagnostics;
+using CoreGraphics;
+using SpriteKit;
+
+namespace TouchEvents
+{
+	static class MainClass
+	{
+		static void Main (string[] args)
+		{
+			NSApplication.Init ();
+			NSApplication.Main (args);
+		}
+	}
+
+	public class Delegate : NSWindowDelegate 
+	{
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private NSWindow _window;
+		public Delegate (NSWindow window) {
+			Window = window;
+		}
+		public NSWindow Window { get { return _window; } set { _window = value;} }
+		public static AppDelegate App {
+			get { return (AppDelegate)NSApplication.SharedApplication.Delegate; }
+		}
+		public GameViewController GameViewController {
+			get { return (Window.WindowController as NSObject) as GameViewController; }
+		}
+	}
+}
