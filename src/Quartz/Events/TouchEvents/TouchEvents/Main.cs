@@ -12,6 +12,7 @@ namespace TouchEvents
 		static void Main (string[] args)
 		{
 			NSApplication.Init ();
+			NSApplication.SharedApplication.Delegate = new AppDelegate ();
 			NSApplication.Main (args);
 		}
 	}
