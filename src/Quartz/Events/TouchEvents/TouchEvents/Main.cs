@@ -1,7 +1,6 @@
 using System;
 using Foundation;
 using AppKit;
-using System.Diagnostics;
 using CoreGraphics;
 using SpriteKit;
 
@@ -19,12 +18,10 @@ namespace TouchEvents
 
 	public class Delegate : NSWindowDelegate 
 	{
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private NSWindow _window;
 		public Delegate (NSWindow window) {
 			Window = window;
 		}
-		public NSWindow Window { get { return _window; } set { _window = value;} }
+		public NSWindow Window { get; set; }
 		public static AppDelegate App {
 			get { return (AppDelegate)NSApplication.SharedApplication.Delegate; }
 		}
